@@ -123,7 +123,7 @@ namespace DORLERIO.eForm.ImageView
                     pic.SizeMode = PictureBoxSizeMode.AutoSize;
                     pic.Image = _pages[i];
                     pic.Location = new Point(0, top);
-                    top += pic.Height;
+                    top += _pages[i].Height;
                     _pagePanel.Controls.Add(pic);
                 }
             }

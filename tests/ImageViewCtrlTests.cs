@@ -135,11 +135,18 @@ namespace DORLERIO.eForm.ImageView.Tests
             ShowWithThreePages();
             Click("toolStripButtonSeries");
             Assert.AreEqual(new int[] { 40, 50, 60 }, PagePanel.Controls.Cast<PictureBox>().Select(pic => pic.Image.Width).ToArray());
+            Assert.AreEqual(new int[] { 0, 30, 60 }, PagePanel.Controls.Cast<PictureBox>().Select(pic => pic.Top).ToArray());
             Click("toolStripButtonSeries");
             Assert.AreEqual(1, PagePanel.Controls.Count);
             _viewer.SetRunOption("SeriesView", "True");
             Assert.AreEqual(3, PagePanel.Controls.Count);
             Assert.IsTrue(((ToolStripButton)Find<ToolStrip>("_toolStrip").Items["toolStripButtonSeries"]).Checked);
+
+            // A page area lower than one page: Last scrolls the third page into view.
+            _viewer.Height = 160;
+            Application.DoEvents();
+            Click("_toolStripBtnLastPage");
+            Assert.AreEqual(0, PagePanel.Controls[2].Top);
         }
 
         [Test]
