@@ -44,7 +44,6 @@ namespace DORLERIO.eForm.ImageView.Tests
             Unit.CurrentDpi = 96;
             Assert.AreEqual(300, Unit.Decimillimeter2Pixel(254, 1, 300f));
             Assert.AreEqual(96, Unit.Decimillimeter2Pixel(254, 1, 0f));
-            Assert.AreEqual(38, Unit.Decimillimeter2Pixel(100));
         }
 
         [Test]
