@@ -20,7 +20,7 @@ namespace DORLERIO.eForm.ImageView
             this._toolStripBtnFirstPage = new System.Windows.Forms.ToolStripButton();
             this._toolStripBtnPrevPage = new System.Windows.Forms.ToolStripButton();
             this._toolStripTextBoxPageIndex = new System.Windows.Forms.ToolStripTextBox();
-            this._toolStripLableTotalPages = new System.Windows.Forms.ToolStripLabel();
+            this._toolStripLabelTotalPages = new System.Windows.Forms.ToolStripLabel();
             this._toolStripBtnNextPage = new System.Windows.Forms.ToolStripButton();
             this._toolStripBtnLastPage = new System.Windows.Forms.ToolStripButton();
             this.toolStripSeparator2 = new System.Windows.Forms.ToolStripSeparator();
@@ -60,12 +60,12 @@ namespace DORLERIO.eForm.ImageView
             this._toolStripTextBoxPageIndex.Name = "_toolStripTextBoxPageIndex";
             this._toolStripTextBoxPageIndex.Size = new System.Drawing.Size(50, 25);
             // 
-            // _toolStripLableTotalPages
+            // _toolStripLabelTotalPages
             // 
-            this._toolStripLableTotalPages.AutoSize = false;
-            this._toolStripLableTotalPages.BackColor = System.Drawing.SystemColors.ControlDark;
-            this._toolStripLableTotalPages.Name = "_toolStripLableTotalPages";
-            this._toolStripLableTotalPages.Size = new System.Drawing.Size(50, 22);
+            this._toolStripLabelTotalPages.AutoSize = false;
+            this._toolStripLabelTotalPages.BackColor = System.Drawing.SystemColors.ControlDark;
+            this._toolStripLabelTotalPages.Name = "_toolStripLabelTotalPages";
+            this._toolStripLabelTotalPages.Size = new System.Drawing.Size(50, 22);
             // 
             // _toolStripBtnNextPage
             // 
@@ -125,7 +125,7 @@ namespace DORLERIO.eForm.ImageView
             this._toolStripBtnFirstPage,
             this._toolStripBtnPrevPage,
             this._toolStripTextBoxPageIndex,
-            this._toolStripLableTotalPages,
+            this._toolStripLabelTotalPages,
             this._toolStripBtnNextPage,
             this._toolStripBtnLastPage,
             this.toolStripSeparator2,
@@ -154,7 +154,7 @@ namespace DORLERIO.eForm.ImageView
         private System.Windows.Forms.ToolStripButton _toolStripBtnFirstPage;
         private System.Windows.Forms.ToolStripButton _toolStripBtnPrevPage;
         private System.Windows.Forms.ToolStripTextBox _toolStripTextBoxPageIndex;
-        private System.Windows.Forms.ToolStripLabel _toolStripLableTotalPages;
+        private System.Windows.Forms.ToolStripLabel _toolStripLabelTotalPages;
         private System.Windows.Forms.ToolStripButton _toolStripBtnNextPage;
         private System.Windows.Forms.ToolStripButton _toolStripBtnLastPage;
         private System.Windows.Forms.ToolStripSeparator toolStripSeparator2;

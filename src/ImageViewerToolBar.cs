@@ -124,7 +124,7 @@ namespace DORLERIO.eForm.ImageView
         /// </summary>
         public void UpdatePageIndexUI(int totalPages, int currentIndex)
         {
-            _toolStripLableTotalPages.Text = totalPages.ToString();
+            _toolStripLabelTotalPages.Text = totalPages.ToString();
             _toolStripTextBoxPageIndex.Text = currentIndex.ToString();
 
             // 최종페이지면

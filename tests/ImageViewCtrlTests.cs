@@ -67,7 +67,7 @@ namespace DORLERIO.eForm.ImageView.Tests
         {
             ToolStrip toolStrip = Find<ToolStrip>("_toolStrip");
             return string.Format("{0} {1}/{2} {3}", ((PictureBox)PagePanel.Controls[0]).Image.Width,
-                toolStrip.Items["_toolStripTextBoxPageIndex"].Text, toolStrip.Items["_toolStripLableTotalPages"].Text,
+                toolStrip.Items["_toolStripTextBoxPageIndex"].Text, toolStrip.Items["_toolStripLabelTotalPages"].Text,
                 Find<ThumbnailCtrl>("_thumbnailCtrl").currentImageIndex);
         }
 
