@@ -61,23 +61,23 @@ namespace DORLERIO.eForm.ImageView
 
         void Pic_Click(object sender, EventArgs e)
         {
-            var img = sender as PictureBox;
-            if (img == null)
+            var pic = sender as PictureBox;
+            if (pic == null)
             {
                 return;
             }
-            if (img.Tag == null)
+            if (pic.Tag == null)
             {
                 return;
             }
 
-            var indx = (int)img.Tag;
+            var index = (int)pic.Tag;
 
             if (SelectImageChanged != null)
             {
                 // Only reports the index. The outline moves when the owner calls
                 // SetCurrentImageIndex.
-                SelectImageChanged(indx);
+                SelectImageChanged(index);
             }
         }
 
@@ -110,9 +110,9 @@ namespace DORLERIO.eForm.ImageView
                 // currentImageIndex must be a key of pics, from 0 to Count-1. Inflating by 2 keeps
                 // the 2 px outline outside the picture, so a picture at (73,3) gets a 54 x 74
                 // outline from (71,1).
-                var rectagle = new System.Drawing.Rectangle(pics[currentImageIndex].Location, pics[currentImageIndex].Size);
-                rectagle.Inflate(2, 2);
-                e.Graphics.DrawRectangle(p, rectagle);
+                var rectangle = new System.Drawing.Rectangle(pics[currentImageIndex].Location, pics[currentImageIndex].Size);
+                rectangle.Inflate(2, 2);
+                e.Graphics.DrawRectangle(p, rectangle);
             }
         }
     }
