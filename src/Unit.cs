@@ -333,17 +333,16 @@ namespace DORLERIO.eForm.ImageView
 			float y = 0;
 			if (dpi != 0)
 			{
-				// 254 is INCH_2_DECIMILLIMETER written directly; 96 px at 96 DPI gives 254 tenths
-				// of a millimetre.
-				x = pixelPoint.X / dpi * 254 * (float)scale;
-				y = pixelPoint.Y / dpi * 254 * (float)scale;
+				// 96 px at 96 DPI give 254 tenths of a millimetre.
+				x = pixelPoint.X / dpi * (float)Unit.INCH_2_DECIMILLIMETER * (float)scale;
+				y = pixelPoint.Y / dpi * (float)Unit.INCH_2_DECIMILLIMETER * (float)scale;
 			}
 			else
 			{
 				// CurrentDpi is an int, but PointF.X is float, so the division is done in floating
 				// point and does not truncate.
-				x = pixelPoint.X / CurrentDpi * 254 * (float)scale;
-				y = pixelPoint.Y / CurrentDpi * 254 * (float)scale;
+				x = pixelPoint.X / CurrentDpi * (float)Unit.INCH_2_DECIMILLIMETER * (float)scale;
+				y = pixelPoint.Y / CurrentDpi * (float)Unit.INCH_2_DECIMILLIMETER * (float)scale;
 			}
 			return new PointF(x, y);
 		}
@@ -417,11 +416,11 @@ namespace DORLERIO.eForm.ImageView
 			// from the int-returning one that takes the same arguments.
 			if (dpi != 0)
 			{
-				return pixel / dpi * 254 * (float)scale;
+				return pixel / dpi * (float)Unit.INCH_2_DECIMILLIMETER * (float)scale;
 			}
 			else
 			{
-				return pixel / CurrentDpi * 254 * (float)scale;
+				return pixel / CurrentDpi * (float)Unit.INCH_2_DECIMILLIMETER * (float)scale;
 			}
 		}
 
@@ -447,7 +446,7 @@ namespace DORLERIO.eForm.ImageView
 		public static float Pixel2Millimeter(float pixel, double scale = 1)
 		{
 			// 37.8 px at 96 DPI with scale 1 give 10 mm.
-			return (float)(pixel / (float)CurrentDpi * Unit.INCH_2_MILLIMETER / scale);
+			return (float)(pixel / CurrentDpi * Unit.INCH_2_MILLIMETER / scale);
 		}
 
 		/// <summary>
